@@ -18,8 +18,7 @@ namespace BomDePeso
             ExtraMax = Config.Bind("Weight", "MaxExtra", 300f,
                 "Extra weight at Run skill 100. At zero, the extra is 0.");
 
-            Harmony harmony = new Harmony("renrivo.CarryWeight");
-            harmony.PatchAll();
+            new Harmony("renrivo.CarryWeight").PatchAll();
         }
 
         // Run skill level scaled to the range 0..1.
