@@ -9,7 +9,8 @@ namespace BepInEx
 
     public class BaseUnityPlugin : UnityEngine.MonoBehaviour
     {
-        protected Configuration.ConfigFile Config => new(GetType().GetCustomAttribute<BepInPlugin>().GUID + ".cfg");
+        protected Configuration.ConfigFile Config { get; }
+        public BaseUnityPlugin() => Config = new(GetType().GetCustomAttribute<BepInPlugin>().GUID + ".cfg");
     }
 }
 
